@@ -39,10 +39,11 @@ public class PlayTests
     }
 
     [Fact]
-    public void WallTurnsAndNegativeCubesCircle()
+    public void WallAndPickupsTurnAndNegativeCubesCircle()
     {
         string[][] frames = Frames(new string[450]);
         Assert.Equal("(-1.00, 0.00, 0.00)", frames[89][4]);
+        Assert.Equal("(0.70, 0.62, 0.35)", frames[449][5]);
         Assert.Equal(5.73f, Length(frames[224][6]), 0.02f);
         Assert.True(Length(frames[449][6]) < 0.05f);
     }
